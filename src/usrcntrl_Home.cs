@@ -399,6 +399,7 @@ namespace MBOX_Exporter
                         sub_itm[1] = (Convert.ToDouble(sizeinfo.Length / 1048576.0)).ToString(".00") + " MB";
                         var main_itm = new ListViewItem(sub_itm);
                         ListView1.Items.Add(main_itm);
+                        rmvBtn.Enabled = true;
                     }
                     else alreadyadd = true;
                 }

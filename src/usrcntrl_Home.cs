@@ -315,7 +315,7 @@ namespace MBOX_Exporter
                             
                         }
 
-                        if (global_var.lic == "ZGVtbw")
+                        if (global_var.lic == "ZGVtbw" && stpBtn.Enabled == true)
                         {
                             global_var.stp_all = false;
                         }
@@ -1116,7 +1116,11 @@ namespace MBOX_Exporter
 
                     string output_path1 = output_path;
                     string outputa_path = output_path + "Attachments\\";
-                    string outputat_path = output_path + "Attachments\\";
+                    string outputat_path = global_var.output + global_var.output_name + "\\Attachments\\";
+                    if (global_var.email_optn == "NO_OPTION")
+                        Directory.CreateDirectory(outputat_path);
+                    else if (global_var.email_att == "SAVE_ATT_FOLDER")
+                        Directory.CreateDirectory(outputa_path);
 
                     
                     FileStream fileStream = new FileStream(global_var.mbox_path, FileMode.Open, FileAccess.Read);

@@ -54,6 +54,22 @@ namespace Aspose.Email
         }
     }
 
+    public class MailAddressCollection
+    {
+        internal readonly InternetAddressList list;
+
+        internal MailAddressCollection(InternetAddressList list)
+        {
+            this.list = list;
+        }
+
+        // "Name <address>", or the address alone, for each mailbox.
+        public override string ToString()
+        {
+            return string.Join(", ", list.Mailboxes.Select(m => string.IsNullOrEmpty(m.Name) ? m.Address : m.Name + " <" + m.Address + ">"));
+        }
+    }
+
     public class MailMessage
     {
         private readonly MimeMessage message;
@@ -64,8 +80,8 @@ namespace Aspose.Email
         }
 
         public string Subject { get { return message.Subject ?? ""; } }
-        public InternetAddressList From { get { return message.From; } }
-        public InternetAddressList To { get { return message.To; } }
+        public MailAddressCollection From { get { return new MailAddressCollection(message.From); } }
+        public MailAddressCollection To { get { return new MailAddressCollection(message.To); } }
         public DateTime Date { get { return message.Date.UtcDateTime; } }
         public string HtmlBody { get { return message.HtmlBody; } }
         public List<Attachment> Attachments { get { return message.Attachments.Select(a => new Attachment(a)).ToList(); } }
@@ -98,18 +114,18 @@ namespace Aspose.Email
             if ((options & HtmlFormatOptions.WriteHeader) != 0)
             {
                 bool complete = (options & HtmlFormatOptions.WriteCompleteEmailAddress) != 0;
-                page.Append("<p><b>From:</b> " + addresses(message.From, complete));
+                page.Append("<p><b>From:</b> " + addresses(From, complete));
                 page.Append("<br/><b>Sent:</b> " + WebUtility.HtmlEncode(Date.ToString()));
-                page.Append("<br/><b>To:</b> " + addresses(message.To, complete));
+                page.Append("<br/><b>To:</b> " + addresses(To, complete));
                 page.Append("<br/><b>Subject:</b> " + WebUtility.HtmlEncode(Subject) + "</p><hr/>");
             }
             page.Append(message.HtmlBody ?? "<pre>" + WebUtility.HtmlEncode(message.TextBody ?? "") + "</pre>");
             return page.Append("</body></html>").ToString();
         }
 
-        private static string addresses(InternetAddressList list, bool complete)
+        private static string addresses(MailAddressCollection addresses, bool complete)
         {
-            return WebUtility.HtmlEncode(string.Join("; ", list.Mailboxes.Select(m => complete || m.Name == null ? m.ToString() : m.Name)));
+            return WebUtility.HtmlEncode(complete ? addresses.ToString() : string.Join(", ", addresses.list.Mailboxes.Select(m => string.IsNullOrEmpty(m.Name) ? m.Address : m.Name)));
         }
     }
 }

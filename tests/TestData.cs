@@ -19,8 +19,8 @@ namespace MBOX_Exporter.Tests
             return folder;
         }
 
-        // Mail 1 carries report.txt; every subject holds ':' and '/'.
-        public static string Mbox(string folder, string name, int count)
+        // Mail 1 carries report.txt; every subject holds ':' and '/'; padding adds lines to the other bodies.
+        public static string Mbox(string folder, string name, int count, int padding = 0)
         {
             StringBuilder mbox = new StringBuilder();
             for (int i = 1; i <= count; i++)
@@ -36,7 +36,7 @@ namespace MBOX_Exporter.Tests
                 }
                 else
                 {
-                    mbox.Append("Content-Type: text/plain\n\nBody of mail " + i + "\n\n");
+                    mbox.Append("Content-Type: text/plain\n\nBody of mail " + i + "\n" + new StringBuilder().Insert(0, "padding line\n", padding) + "\n");
                 }
             }
             string path = Path.Combine(folder, name + ".mbox");

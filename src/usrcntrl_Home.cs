@@ -665,6 +665,7 @@ namespace MBOX_Exporter
                                 }
                                 catch (Exception)
                                 {
+                                    i = reader.ReadNextMessage();
                                 }
                                 global_var.total_done++;
                                 global_var.tot_done++;
@@ -821,7 +822,7 @@ namespace MBOX_Exporter
                                 }
                                 catch
                                 {
-
+                                    i = reader.ReadNextMessage();
                                 }
                                 global_var.total_done++;
                                 global_var.tot_done++;
@@ -978,6 +979,7 @@ namespace MBOX_Exporter
                                 }
                                 catch (Exception)
                                 {
+                                    i = reader.ReadNextMessage();
                                 }
                                 global_var.total_done++;
                                 global_var.tot_done++;
@@ -1369,6 +1371,7 @@ namespace MBOX_Exporter
                             catch (Exception ex)
                             {
                                 MessageBox.Show(ex.Message);
+                                i = reader.ReadNextMessage();
                             }
                             global_var.total_done++;
                             global_var.tot_done++;

@@ -73,6 +73,25 @@ namespace MBOX_Exporter.Tests
         }
 
         [Fact]
+        public void A_mail_that_cannot_be_saved_is_passed_over_and_the_next_mails_are_written()
+        {
+            string folder = TestData.Folder();
+            string mbox = TestData.Mbox(folder, "first", 2);
+            // Its 93 character address beside 150 characters of subject is longer than a file name may be.
+            string address = "quarterly.financial.reporting.notifications.do-not-reply@accounts-payable.finance.example.com";
+            File.WriteAllText(mbox, "From " + address + " Mon Mar  4 10:00:00 2024\nFrom: " + address + "\nSubject: " + new string('q', 150)
+                + "\nDate: Mon, 4 Mar 2024 10:00:00 +0000\n\nLong named\n\n" + File.ReadAllText(mbox));
+            Chosen(2, folder);
+            usrcntrl_Home home = TestData.Home();
+
+            foreach (string format in new[] { "MSG", "EML", "EMLX" })
+            {
+                TestData.Export(home, mbox, format);
+                Assert.Equal(2, Directory.GetFiles(TestData.Out(folder, format, "first")).Length);
+            }
+        }
+
+        [Fact]
         public void Demo_licence_stops_each_file_at_the_codes_limit_and_the_next_file_still_runs()
         {
             string folder = TestData.Folder();

@@ -88,7 +88,7 @@ namespace MBOX_Exporter
                     {
                         FileInfo sizeinfo = new FileInfo(read_files);
                         sub_itm[0] = read_files;
-                        sub_itm[1] = (Convert.ToDouble(sizeinfo.Length / 1048576.0)).ToString(".00") + " MB";
+                        sub_itm[1] = (sizeinfo.Length / 1048576.0).ToString(".00") + " MB";
                         var main_itm = new ListViewItem(sub_itm);
                         ListView1.Items.Add(main_itm);
                         rmvBtn.Enabled = true;
@@ -120,7 +120,7 @@ namespace MBOX_Exporter
                     {
                         FileInfo sizeinfo = new FileInfo(read_files);
                         sub_itm[0] = read_files;
-                        sub_itm[1] = (Convert.ToDouble(sizeinfo.Length / 1048576.0)).ToString(".00") + " MB";
+                        sub_itm[1] = (sizeinfo.Length / 1048576.0).ToString(".00") + " MB";
                         var main_itm = new ListViewItem(sub_itm);
                         ListView1.Items.Add(main_itm);
                         rmvBtn.Enabled = true;
@@ -344,7 +344,7 @@ namespace MBOX_Exporter
                     timer1.Stop();
                     ProgressBar1.Value = 0;
                     ProgressBar2.Value = 0;
-                    mbox_left.Text = "Conversion Left : " + (0).ToString();
+                    mbox_left.Text = "Conversion Left : 0";
                     
                     if (global_var.total_done > 0)
                     {
@@ -396,7 +396,7 @@ namespace MBOX_Exporter
                     {
                         FileInfo sizeinfo = new FileInfo(filelist[i]);
                         sub_itm[0] = filelist[i];
-                        sub_itm[1] = (Convert.ToDouble(sizeinfo.Length / 1048576.0)).ToString(".00") + " MB";
+                        sub_itm[1] = (sizeinfo.Length / 1048576.0).ToString(".00") + " MB";
                         var main_itm = new ListViewItem(sub_itm);
                         ListView1.Items.Add(main_itm);
                         rmvBtn.Enabled = true;
@@ -1052,11 +1052,11 @@ namespace MBOX_Exporter
                                     FileInfo sizeinfo = new FileInfo(global_var.pst_path);
                                     if (global_var.split_size.Contains("MB"))
                                     {
-                                        sz = (Convert.ToDouble(sizeinfo.Length / 1048576.0)).ToString(".00") + " MB";
+                                        sz = (sizeinfo.Length / 1048576.0).ToString(".00") + " MB";
                                     }
                                     else if (global_var.split_size.Contains("GB"))
                                     {
-                                        sz = (Convert.ToDouble(sizeinfo.Length / 1073741824.0)).ToString(".00") + " GB";
+                                        sz = (sizeinfo.Length / 1073741824.0).ToString(".00") + " GB";
                                     }
                                     if (Convert.ToDouble(sz.Replace(" MB", "").Replace(" GB", "")) >= Convert.ToDouble(global_var.split_size.Replace(" MB", "").Replace(" GB", "")))
                                     {
@@ -1536,11 +1536,11 @@ namespace MBOX_Exporter
                                         FileInfo sizeinfo = new FileInfo(global_var.nsf_path);
                                         if (global_var.split_size.Contains("MB"))
                                         {
-                                            sz = (Convert.ToDouble(sizeinfo.Length / 1048576.0)).ToString(".00") + " MB";
+                                            sz = (sizeinfo.Length / 1048576.0).ToString(".00") + " MB";
                                         }
                                         else if (global_var.split_size.Contains("GB"))
                                         {
-                                            sz = (Convert.ToDouble(sizeinfo.Length / 1073741824.0)).ToString(".00") + " GB";
+                                            sz = (sizeinfo.Length / 1073741824.0).ToString(".00") + " GB";
                                         }
                                         if (Convert.ToDouble(sz.Replace(" MB", "").Replace(" GB", "")) >= Convert.ToDouble(global_var.split_size.Replace(" MB", "").Replace(" GB", "")))
                                         {
@@ -1694,22 +1694,22 @@ namespace MBOX_Exporter
             {
                 if (global_var.total_left < 8)
                 {
-                    Label8.Text = "Time Left : " + ((global_var.total_left) * 3).ToString() + " Secs";
+                    Label8.Text = "Time Left : " + (global_var.total_left * 3).ToString() + " Secs";
                 }
                 else
                 {
-                    Label8.Text = "Time Left : " + ((global_var.total_left) * 3 / 60).ToString() + " Mins";
+                    Label8.Text = "Time Left : " + (global_var.total_left * 3 / 60).ToString() + " Mins";
                 }
             }
             else
             {
                 if (global_var.total_left < 120)
                 {
-                    Label8.Text = "Time Left : " + Math.Round(global_var.total_left * (0.25)).ToString() + " Secs";
+                    Label8.Text = "Time Left : " + Math.Round(global_var.total_left * 0.25).ToString() + " Secs";
                 }
                 else
                 {
-                    Label8.Text = "Time Left : " + Math.Round(global_var.total_left * (0.25) / 60.0).ToString() + " Mins";
+                    Label8.Text = "Time Left : " + Math.Round(global_var.total_left * 0.25 / 60.0).ToString() + " Mins";
                 }
             }
             try

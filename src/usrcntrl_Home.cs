@@ -540,12 +540,12 @@ namespace MBOX_Exporter
                         {
                             cnt++;
                         }
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\MSG\\" + global_var.mbox_name + "(" + cnt + ")");
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\MSG\\" + global_var.mbox_name + "(" + cnt + ")");
                         save_path = global_var.output + global_var.output_name + "\\MSG\\" + global_var.mbox_name + "(" + cnt + ")" + "\\";
                     }
                     else
                     {
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\MSG\\" + global_var.mbox_name);
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\MSG\\" + global_var.mbox_name);
                         save_path = global_var.output + global_var.output_name + "\\MSG\\" + global_var.mbox_name + "\\";
                     }
                     FileStream fileStream = new FileStream(global_var.mbox_path, FileMode.Open, FileAccess.Read);
@@ -572,7 +572,7 @@ namespace MBOX_Exporter
                                     if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '-')
                                     {
                                         t.Append(c);
-                                        if (t.ToString().Length >= 150)
+                                        if (t.Length >= 150)
                                         {
                                             break;
                                         }
@@ -697,12 +697,12 @@ namespace MBOX_Exporter
                         {
                             cnt++;
                         }
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\EML\\" + global_var.mbox_name + "(" + cnt + ")");
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\EML\\" + global_var.mbox_name + "(" + cnt + ")");
                         save_path = global_var.output + global_var.output_name + "\\EML\\" + global_var.mbox_name + "(" + cnt + ")" + "\\";
                     }
                     else
                     {
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\EML\\" + global_var.mbox_name);
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\EML\\" + global_var.mbox_name);
                         save_path = global_var.output + global_var.output_name + "\\EML\\" + global_var.mbox_name + "\\";
                     }
                     FileStream fileStream = new FileStream(global_var.mbox_path, FileMode.Open, FileAccess.Read);
@@ -729,7 +729,7 @@ namespace MBOX_Exporter
                                     if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '-')
                                     {
                                         t.Append(c);
-                                        if (t.ToString().Length >= 150)
+                                        if (t.Length >= 150)
                                         {
                                             break;
                                         }
@@ -854,12 +854,12 @@ namespace MBOX_Exporter
                         {
                             cnt++;
                         }
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\EMLX\\" + global_var.mbox_name + "(" + cnt + ")");
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\EMLX\\" + global_var.mbox_name + "(" + cnt + ")");
                         save_path = global_var.output + global_var.output_name + "\\EMLX\\" + global_var.mbox_name + "(" + cnt + ")" + "\\";
                     }
                     else
                     {
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\EMLX\\" + global_var.mbox_name);
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\EMLX\\" + global_var.mbox_name);
                         save_path = global_var.output + global_var.output_name + "\\EMLX\\" + global_var.mbox_name + "\\";
                     }
                     FileStream fileStream = new FileStream(global_var.mbox_path, FileMode.Open, FileAccess.Read);
@@ -886,7 +886,7 @@ namespace MBOX_Exporter
                                     if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '-')
                                     {
                                         t.Append(c);
-                                        if (t.ToString().Length >= 150)
+                                        if (t.Length >= 150)
                                         {
                                             break;
                                         }
@@ -1014,12 +1014,12 @@ namespace MBOX_Exporter
                         {
                             cnt++;
                         }
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\PST\\" + global_var.mbox_name + "(" + cnt + ")");
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\PST\\" + global_var.mbox_name + "(" + cnt + ")");
                         save_path = global_var.output + global_var.output_name + "\\PST\\" + global_var.mbox_name + "(" + cnt + ")" + "\\";
                     }
                     else
                     {
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\PST\\" + global_var.mbox_name);
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\PST\\" + global_var.mbox_name);
                         save_path = global_var.output + global_var.output_name + "\\PST\\" + global_var.mbox_name + "\\";
                     }
 
@@ -1096,7 +1096,6 @@ namespace MBOX_Exporter
                 {
                     convertion.email_count();
                     string temp = System.IO.Path.GetTempPath();
-                    string temp1 = System.IO.Path.GetTempPath();
                     string output_path = "";
                     int cnt = 0;
 
@@ -1107,16 +1106,15 @@ namespace MBOX_Exporter
                         {
                             cnt++;
                         }
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\PDF\\" + global_var.mbox_name + "(" + cnt + ")");
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\PDF\\" + global_var.mbox_name + "(" + cnt + ")");
                         output_path = global_var.output + global_var.output_name + "\\PDF\\" + global_var.mbox_name + "(" + cnt + ")" + "\\";
                     }
                     else
                     {
-                        DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\PDF\\" + global_var.mbox_name);
+                        Directory.CreateDirectory(global_var.output + global_var.output_name + "\\PDF\\" + global_var.mbox_name);
                         output_path = global_var.output + global_var.output_name + "\\PDF\\" + global_var.mbox_name + "\\";
                     }
 
-                    string output_path1 = output_path;
                     string outputa_path = output_path + "Attachments\\";
                     string outputat_path = global_var.output + global_var.output_name + "\\Attachments\\";
                     if (global_var.email_optn == "NO_OPTION")
@@ -1147,7 +1145,7 @@ namespace MBOX_Exporter
                                 if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '-')
                                 {
                                     t.Append(c);
-                                    if (t.ToString().Length >= 150)
+                                    if (t.Length >= 150)
                                     {
                                         break;
                                     }
@@ -1169,8 +1167,8 @@ namespace MBOX_Exporter
                                         string da = i.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp1 + @"HTML_out_ " + cnt + ".html", so);
-                                        string htm = File.ReadAllText(temp1 + @"HTML_out_ " + cnt + ".html");
+                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + t.ToString() + ".pdf", pdfBytes);
@@ -1196,8 +1194,8 @@ namespace MBOX_Exporter
                                         string da = i.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp1 + @"HTML_out_ " + cnt + ".html", so);
-                                        string htm = File.ReadAllText(temp1 + @"HTML_out_ " + cnt + ".html");
+                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + t.ToString() + "_" + da + ".pdf", pdfBytes);
@@ -1223,8 +1221,8 @@ namespace MBOX_Exporter
                                         string da = i.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp1 + @"HTML_out_ " + cnt + ".html", so);
-                                        string htm = File.ReadAllText(temp1 + @"HTML_out_ " + cnt + ".html");
+                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + fr + "_" + t.ToString() + "_" + da + ".pdf", pdfBytes);
@@ -1250,8 +1248,8 @@ namespace MBOX_Exporter
                                         string da = i.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp1 + @"HTML_out_ " + cnt + ".html", so);
-                                        string htm = File.ReadAllText(temp1 + @"HTML_out_ " + cnt + ".html");
+                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + da + "_" + fr + "_" + t.ToString() + ".pdf", pdfBytes);
@@ -1277,8 +1275,8 @@ namespace MBOX_Exporter
                                         string da = i.Date.ToString("MM/dd/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp1 + @"HTML_out_ " + cnt + ".html", so);
-                                        string htm = File.ReadAllText(temp1 + @"HTML_out_ " + cnt + ".html");
+                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + da + "_" + t.ToString() + "_" + fr + ".pdf", pdfBytes);
@@ -1304,8 +1302,8 @@ namespace MBOX_Exporter
                                         string da = i.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp1 + @"HTML_out_ " + cnt + ".html", so);
-                                        string htm = File.ReadAllText(temp1 + @"HTML_out_ " + cnt + ".html");
+                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + da + "_" + t.ToString() + "_" + fr + ".pdf", pdfBytes);
@@ -1331,8 +1329,8 @@ namespace MBOX_Exporter
                                         string da = i.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp1 + @"HTML_out_ " + cnt + ".html", so);
-                                        string htm = File.ReadAllText(temp1 + @"HTML_out_ " + cnt + ".html");
+                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + da + "_" + t.ToString() + "_" + fr + ".pdf", pdfBytes);
@@ -1356,8 +1354,8 @@ namespace MBOX_Exporter
                                 else if (global_var.email_optn == "NO_OPTION")
                                 {
                                     Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                    i.Save(temp1 + @"HTML_out_ " + cnt + ".html", so);
-                                    string htm = File.ReadAllText(temp1 + @"HTML_out_ " + cnt + ".html");
+                                    i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                    string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                     var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                     var pdfBytes = pnp.GeneratePdf(htm);
                                     File.WriteAllBytes(output_path + t.ToString() + ".pdf", pdfBytes);
@@ -1389,8 +1387,8 @@ namespace MBOX_Exporter
                     fileStream.Close();
                     if (global_var.email_optn == "NO_OPTION")
                     {
-                        convertion.mrg_pdf(output_path1, global_var.mbox_name);
-                        Directory.Delete(output_path1, true);
+                        convertion.mrg_pdf(output_path, global_var.mbox_name);
+                        Directory.Delete(output_path, true);
                         if (Directory.Exists(global_var.output + global_var.output_name + "\\") == true)
                         {
                             if (global_var.email_att == "EMBED_ATT")
@@ -1417,12 +1415,12 @@ namespace MBOX_Exporter
                             {
                                 cnt++;
                             }
-                            DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\NSF\\" + global_var.mbox_name + "(" + cnt + ")");
+                            Directory.CreateDirectory(global_var.output + global_var.output_name + "\\NSF\\" + global_var.mbox_name + "(" + cnt + ")");
                             save_path = global_var.output + global_var.output_name + "\\NSF\\" + global_var.mbox_name + "(" + cnt + ")" + "\\";
                         }
                         else
                         {
-                            DirectoryInfo fld_create = Directory.CreateDirectory(global_var.output + global_var.output_name + "\\NSF\\" + global_var.mbox_name);
+                            Directory.CreateDirectory(global_var.output + global_var.output_name + "\\NSF\\" + global_var.mbox_name);
                             save_path = global_var.output + global_var.output_name + "\\NSF\\" + global_var.mbox_name + "\\";
                         }
                     }
@@ -1438,10 +1436,9 @@ namespace MBOX_Exporter
                     {
                         NotesSession igen = new NotesSession();
                         igen.Initialize("");
-                        NotesDbDirectory dir = null;
+                        NotesDbDirectory dir = igen.GetDbDirectory("");
                         NotesDatabase db = null;
                         NotesDatabase mail_db = null;
-                        dir = igen.GetDbDirectory("");
                         if (global_var.nsf_new == true)
                         {
                             try
@@ -1554,9 +1551,7 @@ namespace MBOX_Exporter
                                     
                                     i.Save(temporary_images_path + "HTML_out_ " + cnt_mail + ".html", SaveOptions.DefaultHtml);
                                     string fromu = i.From.ToString();
-                                    string sentDate = i.Date.ToString();
                                     string sSubject = i.Subject;
-                                    string sBody = i.HtmlBody;
                                     NotesStream S = igen.CreateStream();
                                     NotesDocument mail = db.CreateDocument();
                                     mail.ReplaceItemValue("Form", "Message");
@@ -1569,14 +1564,13 @@ namespace MBOX_Exporter
                                     MIME_Header.SetHeaderVal(fromu);
                                     mail.ReplaceItemValue("PostedDate", i.Date);
                                     S.Open(temporary_images_path + "HTML_out_ " + cnt_mail + ".html", "");
-                                    MIME_ENCODING iD = default(MIME_ENCODING);
-                                    MIME_Parent.SetContentFromText(S, "text/HTML;charset=UTF-8", iD);
+                                    MIME_Parent.SetContentFromText(S, "text/HTML;charset=UTF-8", default(MIME_ENCODING));
                                     igen.ConvertMime = true;
                                     NotesRichTextItem attachment_item = mail.CreateRichTextItem("Attachment");
                                     foreach (Attachment att in i.Attachments)
                                     {
                                         att.Save(temporary_images_path + file_name_part(att.Name));
-                                        NotesEmbeddedObject Eo = attachment_item.EmbedObject(EMBED_TYPE.EMBED_ATTACHMENT, "", temporary_images_path + file_name_part(att.Name), "Attachment");
+                                        attachment_item.EmbedObject(EMBED_TYPE.EMBED_ATTACHMENT, "", temporary_images_path + file_name_part(att.Name), "Attachment");
                                     }
                                     mail.Save(true, true, false);
                                     mail.PutInFolder("Mails", true);

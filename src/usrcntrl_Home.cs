@@ -211,21 +211,21 @@ namespace MBOX_Exporter
 
                     if (msgChk.Checked == true)
                     {
-                        output_path pstpath = new output_path();
+                        output_path outpath = new output_path();
                         global_var.cnvr_format = "MSG";
-                        pstpath.ShowDialog();
+                        outpath.ShowDialog();
                     }
                     else if (emlChk.Checked == true)
                     {
-                        output_path pstpath = new output_path();
+                        output_path outpath = new output_path();
                         global_var.cnvr_format = "EML";
-                        pstpath.ShowDialog();
+                        outpath.ShowDialog();
                     }
                     else if (emlxChk.Checked == true)
                     {
-                        output_path pstpath = new output_path();
+                        output_path outpath = new output_path();
                         global_var.cnvr_format = "EMLX";
-                        pstpath.ShowDialog();
+                        outpath.ShowDialog();
                     }
                     else if (nsfChk.Checked == true)
                     {
@@ -1431,12 +1431,12 @@ namespace MBOX_Exporter
                     MboxrdStorageReader reader = new MboxrdStorageReader(fileStream, false);
                     MailMessage i = reader.ReadNextMessage();
                     int cnt_mail = 0;
-                    int pst_num = 0;
+                    int nsf_num = 0;
                     try
                     {
-                        NotesSession igen = new NotesSession();
-                        igen.Initialize("");
-                        NotesDbDirectory dir = igen.GetDbDirectory("");
+                        NotesSession session = new NotesSession();
+                        session.Initialize("");
+                        NotesDbDirectory dir = session.GetDbDirectory("");
                         NotesDatabase db = null;
                         NotesDatabase mail_db = null;
                         if (global_var.nsf_new == true)
@@ -1541,18 +1541,18 @@ namespace MBOX_Exporter
                                         }
                                         if (Convert.ToDouble(sz.Replace(" MB", "").Replace(" GB", "")) >= Convert.ToDouble(global_var.split_size.Replace(" MB", "").Replace(" GB", "")))
                                         {
-                                            pst_num++;
-                                            db = mail_db.CreateFromTemplate("", save_path + global_var.mbox_name + "(" + pst_num + ").nsf", true);
+                                            nsf_num++;
+                                            db = mail_db.CreateFromTemplate("", save_path + global_var.mbox_name + "(" + nsf_num + ").nsf", true);
                                             db.Title = "BelvoTo";
                                             db.GrantAccess("Default", ACLLEVEL.ACLLEVEL_READER);
-                                            global_var.nsf_path = save_path + global_var.mbox_name + "(" + pst_num + ").nsf";
+                                            global_var.nsf_path = save_path + global_var.mbox_name + "(" + nsf_num + ").nsf";
                                         }
                                     }
                                     
                                     i.Save(temporary_images_path + "HTML_out_ " + cnt_mail + ".html", SaveOptions.DefaultHtml);
                                     string fromu = i.From.ToString();
                                     string sSubject = i.Subject;
-                                    NotesStream S = igen.CreateStream();
+                                    NotesStream stream = session.CreateStream();
                                     NotesDocument mail = db.CreateDocument();
                                     mail.ReplaceItemValue("Form", "Message");
                                     NotesMIMEEntity MIME_Parent = mail.CreateMIMEEntity("Body");
@@ -1563,9 +1563,9 @@ namespace MBOX_Exporter
                                     MIME_Header = MIME_Parent.CreateHeader("From");
                                     MIME_Header.SetHeaderVal(fromu);
                                     mail.ReplaceItemValue("PostedDate", i.Date);
-                                    S.Open(temporary_images_path + "HTML_out_ " + cnt_mail + ".html", "");
-                                    MIME_Parent.SetContentFromText(S, "text/HTML;charset=UTF-8", default(MIME_ENCODING));
-                                    igen.ConvertMime = true;
+                                    stream.Open(temporary_images_path + "HTML_out_ " + cnt_mail + ".html", "");
+                                    MIME_Parent.SetContentFromText(stream, "text/HTML;charset=UTF-8", default(MIME_ENCODING));
+                                    session.ConvertMime = true;
                                     NotesRichTextItem attachment_item = mail.CreateRichTextItem("Attachment");
                                     foreach (Attachment att in i.Attachments)
                                     {
@@ -1576,7 +1576,7 @@ namespace MBOX_Exporter
                                     mail.PutInFolder("Mails", true);
                                     i = reader.ReadNextMessage();
                                     cnt_mail++;
-                                    S.Close();
+                                    stream.Close();
                                     global_var.total_done++;
                                     global_var.tot_done++;
                                     global_var.tot_left--;

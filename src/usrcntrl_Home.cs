@@ -552,11 +552,11 @@ namespace MBOX_Exporter
                     License license = new License();
                     license.SetLicense("Aspose.Email.lic");
                     MboxrdStorageReader reader = new MboxrdStorageReader(fileStream, false);
-                    MailMessage i = reader.ReadNextMessage();
+                    MailMessage msg = reader.ReadNextMessage();
                     cnt = 0;
                     if (global_var.stp_all == false)
                     {
-                        while (i != null)
+                        while (msg != null)
                         {
                             if ((global_var.lic == "ZGVtbw" || global_var.lic == "Expired") && global_var.tot_done >= 19)
                             {
@@ -567,7 +567,7 @@ namespace MBOX_Exporter
                                 while (global_var.pause == true)
                                     Application.DoEvents();
                                 StringBuilder t = new StringBuilder();
-                                foreach (char c in i.Subject)
+                                foreach (char c in msg.Subject)
                                 {
                                     if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '-')
                                     {
@@ -578,7 +578,7 @@ namespace MBOX_Exporter
                                         }
                                     }
                                 }
-                                string fr = i.From.ToString();
+                                string fr = msg.From.ToString();
                                 if (fr.Contains("<"))
                                 {
                                     string[] sp = fr.Split('<');
@@ -589,16 +589,16 @@ namespace MBOX_Exporter
                                 {
                                     if (global_var.emails_format == "SUBDATE")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + t.ToString() + "_" + da + ".msg", SaveOptions.DefaultMsgUnicode);
+                                        msg.Save(save_path + t.ToString() + "_" + da + ".msg", SaveOptions.DefaultMsgUnicode);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "FROM_SUB_DATE")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         if (File.Exists(save_path + t.ToString() + ".msg") == true)
                                         {
@@ -607,65 +607,65 @@ namespace MBOX_Exporter
                                             {
                                                 cnt++;
                                             }
-                                            i.Save(save_path + t.ToString() + "(" + cnt.ToString() + ").msg", SaveOptions.DefaultMsgUnicode);
+                                            msg.Save(save_path + t.ToString() + "(" + cnt.ToString() + ").msg", SaveOptions.DefaultMsgUnicode);
                                         }
                                         else
                                         {
-                                            i.Save(save_path + t.ToString() + ".msg", SaveOptions.DefaultMsgUnicode);
+                                            msg.Save(save_path + t.ToString() + ".msg", SaveOptions.DefaultMsgUnicode);
                                         }
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "FROM_SUB_DATEy")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + fr + "_" + t.ToString() + "_" + da + ".msg", SaveOptions.DefaultMsgUnicode);
+                                        msg.Save(save_path + fr + "_" + t.ToString() + "_" + da + ".msg", SaveOptions.DefaultMsgUnicode);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATE_SUB_FROM")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + fr + "_" + t.ToString() + ".msg", SaveOptions.DefaultMsgUnicode);
+                                        msg.Save(save_path + da + "_" + fr + "_" + t.ToString() + ".msg", SaveOptions.DefaultMsgUnicode);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATEy_SUB_FROM")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".msg", SaveOptions.DefaultMsgUnicode);
+                                        msg.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".msg", SaveOptions.DefaultMsgUnicode);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATEy_FROM_SUB")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + t.ToString() + ".msg", SaveOptions.DefaultMsgUnicode);
+                                        msg.Save(save_path + da + "_" + t.ToString() + ".msg", SaveOptions.DefaultMsgUnicode);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATEm_SUB_FROM")
                                     {
-                                        string da = i.Date.ToString("MM/dd/yyyy");
+                                        string da = msg.Date.ToString("MM/dd/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".msg", SaveOptions.DefaultMsgUnicode);
+                                        msg.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".msg", SaveOptions.DefaultMsgUnicode);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
                                     
                                 }
                                 catch (Exception)
                                 {
-                                    i = reader.ReadNextMessage();
+                                    msg = reader.ReadNextMessage();
                                 }
                                 global_var.total_done++;
                                 global_var.tot_done++;
@@ -709,11 +709,11 @@ namespace MBOX_Exporter
                     License license = new License();
                     license.SetLicense("Aspose.Email.lic");
                     MboxrdStorageReader reader = new MboxrdStorageReader(fileStream, false);
-                    MailMessage i = reader.ReadNextMessage();
+                    MailMessage msg = reader.ReadNextMessage();
                     cnt = 0;
                     if (global_var.stp_all == false)
                     {
-                        while (i != null)
+                        while (msg != null)
                         {
                             if ((global_var.lic == "ZGVtbw" || global_var.lic == "Expired") && global_var.tot_done>=19)
                             {
@@ -724,7 +724,7 @@ namespace MBOX_Exporter
                                 while (global_var.pause == true)
                                     Application.DoEvents();
                                 StringBuilder t = new StringBuilder();
-                                foreach (char c in i.Subject)
+                                foreach (char c in msg.Subject)
                                 {
                                     if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '-')
                                     {
@@ -735,7 +735,7 @@ namespace MBOX_Exporter
                                         }
                                     }
                                 }
-                                string fr = i.From.ToString();
+                                string fr = msg.From.ToString();
                                 if (fr.Contains("<"))
                                 {
                                     string[] sp = fr.Split('<');
@@ -746,16 +746,16 @@ namespace MBOX_Exporter
                                 {
                                     if (global_var.emails_format == "SUBDATE")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + t.ToString() + "_" + da + ".eml", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + t.ToString() + "_" + da + ".eml", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "FROM_SUB_DATE")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         if (File.Exists(save_path + t.ToString() + ".eml") == true)
                                         {
@@ -764,65 +764,65 @@ namespace MBOX_Exporter
                                             {
                                                 cnt++;
                                             }
-                                            i.Save(save_path + t.ToString() + "(" + cnt.ToString() + ").eml", SaveOptions.DefaultEml);
+                                            msg.Save(save_path + t.ToString() + "(" + cnt.ToString() + ").eml", SaveOptions.DefaultEml);
                                         }
                                         else
                                         {
-                                            i.Save(save_path + t.ToString() + ".eml", SaveOptions.DefaultEml);
+                                            msg.Save(save_path + t.ToString() + ".eml", SaveOptions.DefaultEml);
                                         }
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "FROM_SUB_DATEy")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + fr + "_" + t.ToString() + "_" + da + ".eml", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + fr + "_" + t.ToString() + "_" + da + ".eml", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATE_SUB_FROM")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + fr + "_" + t.ToString() + ".eml", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + da + "_" + fr + "_" + t.ToString() + ".eml", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATEy_SUB_FROM")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".eml", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".eml", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATEy_FROM_SUB")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + t.ToString() + ".eml", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + da + "_" + t.ToString() + ".eml", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATEm_SUB_FROM")
                                     {
-                                        string da = i.Date.ToString("MM/dd/yyyy");
+                                        string da = msg.Date.ToString("MM/dd/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".eml", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".eml", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
                                     
                                 }
                                 catch
                                 {
-                                    i = reader.ReadNextMessage();
+                                    msg = reader.ReadNextMessage();
                                 }
                                 global_var.total_done++;
                                 global_var.tot_done++;
@@ -866,11 +866,11 @@ namespace MBOX_Exporter
                     License license = new License();
                     license.SetLicense("Aspose.Email.lic");
                     MboxrdStorageReader reader = new MboxrdStorageReader(fileStream, false);
-                    MailMessage i = reader.ReadNextMessage();
+                    MailMessage msg = reader.ReadNextMessage();
                     cnt = 0;
                     if (global_var.stp_all == false)
                     {
-                        while (i != null)
+                        while (msg != null)
                         {
                             if (global_var.stp_all == false)
                             {
@@ -881,7 +881,7 @@ namespace MBOX_Exporter
                                 while (global_var.pause == true)
                                     Application.DoEvents();
                                 StringBuilder t = new StringBuilder();
-                                foreach (char c in i.Subject)
+                                foreach (char c in msg.Subject)
                                 {
                                     if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '-')
                                     {
@@ -892,7 +892,7 @@ namespace MBOX_Exporter
                                         }
                                     }
                                 }
-                                string fr = i.From.ToString();
+                                string fr = msg.From.ToString();
                                 if (fr.Contains("<"))
                                 {
                                     string[] sp = fr.Split('<');
@@ -903,16 +903,16 @@ namespace MBOX_Exporter
                                 {
                                     if (global_var.emails_format == "SUBDATE")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + t.ToString() + "_" + da + ".emlx", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + t.ToString() + "_" + da + ".emlx", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "FROM_SUB_DATE")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         if (File.Exists(save_path + t.ToString() + ".emlx") == true)
                                         {
@@ -921,65 +921,65 @@ namespace MBOX_Exporter
                                             {
                                                 cnt++;
                                             }
-                                            i.Save(save_path + t.ToString() + "(" + cnt.ToString() + ").emlx", SaveOptions.DefaultEml);
+                                            msg.Save(save_path + t.ToString() + "(" + cnt.ToString() + ").emlx", SaveOptions.DefaultEml);
                                         }
                                         else
                                         {
-                                            i.Save(save_path + t.ToString() + ".emlx", SaveOptions.DefaultEml);
+                                            msg.Save(save_path + t.ToString() + ".emlx", SaveOptions.DefaultEml);
                                         }
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "FROM_SUB_DATEy")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + fr + "_" + t.ToString() + "_" + da + ".emlx", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + fr + "_" + t.ToString() + "_" + da + ".emlx", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATE_SUB_FROM")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + fr + "_" + t.ToString() + ".emlx", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + da + "_" + fr + "_" + t.ToString() + ".emlx", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATEy_SUB_FROM")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".emlx", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".emlx", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATEy_FROM_SUB")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + t.ToString() + ".emlx", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + da + "_" + t.ToString() + ".emlx", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
 
                                     else if (global_var.emails_format == "DATEm_SUB_FROM")
                                     {
-                                        string da = i.Date.ToString("MM/dd/yyyy");
+                                        string da = msg.Date.ToString("MM/dd/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
-                                        i.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".emlx", SaveOptions.DefaultEml);
+                                        msg.Save(save_path + da + "_" + t.ToString() + "_" + fr + ".emlx", SaveOptions.DefaultEml);
                                         cnt++;
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                     }
                                     
                                 }
                                 catch (Exception)
                                 {
-                                    i = reader.ReadNextMessage();
+                                    msg = reader.ReadNextMessage();
                                 }
                                 global_var.total_done++;
                                 global_var.tot_done++;
@@ -1028,7 +1028,7 @@ namespace MBOX_Exporter
                     License license = new License();
                     license.SetLicense("Aspose.Email.lic");
                     MboxrdStorageReader reader = new MboxrdStorageReader(fileStream, false);
-                    MailMessage i = reader.ReadNextMessage();
+                    MailMessage msg = reader.ReadNextMessage();
                     PersonalStorage outpst = PersonalStorage.Create(save_path + global_var.mbox_name + ".pst", FileFormatVersion.Unicode);
                     global_var.pst_path = save_path + global_var.mbox_name + ".pst";
                     outpst.RootFolder.AddSubFolder("Mails");
@@ -1037,7 +1037,7 @@ namespace MBOX_Exporter
                     int pst_num = 0;
                     if (global_var.stp_all == false)
                     {
-                        while (i != null)
+                        while (msg != null)
                         {
                             if (global_var.stp_all == false)
                             {
@@ -1069,10 +1069,10 @@ namespace MBOX_Exporter
                                     }
                                 }
                                 
-                                i.Save(temporary_path + "Msg" + cnt + ".msg", SaveOptions.DefaultMsgUnicode);
+                                msg.Save(temporary_path + "Msg" + cnt + ".msg", SaveOptions.DefaultMsgUnicode);
                                 folderpst.AddMessage(MapiMessage.FromFile(temporary_path + "Msg" + cnt + ".msg"));
 
-                                i = reader.ReadNextMessage();
+                                msg = reader.ReadNextMessage();
                                 cnt++;
                                 global_var.total_done++;
                                 global_var.tot_done++;
@@ -1127,9 +1127,9 @@ namespace MBOX_Exporter
                     License license = new License();
                     license.SetLicense("Aspose.Email.lic");
                     MboxrdStorageReader reader = new MboxrdStorageReader(fileStream, false);
-                    MailMessage i = reader.ReadNextMessage();
+                    MailMessage msg = reader.ReadNextMessage();
                     cnt = 0;
-                    while (i != null)
+                    while (msg != null)
                     {
                         if (global_var.stp_all == false)
                         {
@@ -1140,7 +1140,7 @@ namespace MBOX_Exporter
                             while (global_var.pause == true)
                                 Application.DoEvents();
                             StringBuilder t = new StringBuilder();
-                            foreach (char c in i.Subject)
+                            foreach (char c in msg.Subject)
                             {
                                 if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '-')
                                 {
@@ -1151,7 +1151,7 @@ namespace MBOX_Exporter
                                     }
                                 }
                             }
-                            string fr = i.From.ToString();
+                            string fr = msg.From.ToString();
                             if (fr.Contains("<"))
                             {
                                 string[] sp = fr.Split('<');
@@ -1164,15 +1164,15 @@ namespace MBOX_Exporter
                                 {
                                     if (global_var.emails_format == "SUBJECT")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        msg.Save(temp + @"HTML_out_ " + cnt + ".html", so);
                                         string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + t.ToString() + ".pdf", pdfBytes);
-                                        foreach (Attachment att in i.Attachments)
+                                        foreach (Attachment att in msg.Attachments)
                                         {
                                             if (global_var.email_att == "SAVE_ATT_FOLDER")
                                             {
@@ -1185,21 +1185,21 @@ namespace MBOX_Exporter
                                                 File.Delete(temp + file_name_part(att.Name));
                                             }
                                         }
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                         cnt++;
                                     }
 
                                     else if (global_var.emails_format == "S_D")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        msg.Save(temp + @"HTML_out_ " + cnt + ".html", so);
                                         string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + t.ToString() + "_" + da + ".pdf", pdfBytes);
-                                        foreach (Attachment att in i.Attachments)
+                                        foreach (Attachment att in msg.Attachments)
                                         {
                                             if (global_var.email_att == "SAVE_ATT_FOLDER")
                                             {
@@ -1212,21 +1212,21 @@ namespace MBOX_Exporter
                                                 File.Delete(temp + file_name_part(att.Name));
                                             }
                                         }
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                         cnt++;
                                     }
 
                                     else if (global_var.emails_format == "F_S_Dy")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        msg.Save(temp + @"HTML_out_ " + cnt + ".html", so);
                                         string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + fr + "_" + t.ToString() + "_" + da + ".pdf", pdfBytes);
-                                        foreach (Attachment att in i.Attachments)
+                                        foreach (Attachment att in msg.Attachments)
                                         {
                                             if (global_var.email_att == "SAVE_ATT_FOLDER")
                                             {
@@ -1239,21 +1239,21 @@ namespace MBOX_Exporter
                                                 File.Delete(temp + file_name_part(att.Name));
                                             }
                                         }
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                         cnt++;
                                     }
 
                                     else if (global_var.emails_format == "D_F_S")
                                     {
-                                        string da = i.Date.ToString("dd/MM/yyyy");
+                                        string da = msg.Date.ToString("dd/MM/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        msg.Save(temp + @"HTML_out_ " + cnt + ".html", so);
                                         string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + da + "_" + fr + "_" + t.ToString() + ".pdf", pdfBytes);
-                                        foreach (Attachment att in i.Attachments)
+                                        foreach (Attachment att in msg.Attachments)
                                         {
                                             if (global_var.email_att == "SAVE_ATT_FOLDER")
                                             {
@@ -1266,21 +1266,21 @@ namespace MBOX_Exporter
                                                 File.Delete(temp + file_name_part(att.Name));
                                             }
                                         }
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                         cnt++;
                                     }
 
                                     else if (global_var.emails_format == "D_S_F")
                                     {
-                                        string da = i.Date.ToString("MM/dd/yyyy");
+                                        string da = msg.Date.ToString("MM/dd/yyyy");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        msg.Save(temp + @"HTML_out_ " + cnt + ".html", so);
                                         string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + da + "_" + t.ToString() + "_" + fr + ".pdf", pdfBytes);
-                                        foreach (Attachment att in i.Attachments)
+                                        foreach (Attachment att in msg.Attachments)
                                         {
                                             if (global_var.email_att == "SAVE_ATT_FOLDER")
                                             {
@@ -1293,21 +1293,21 @@ namespace MBOX_Exporter
                                                 File.Delete(temp + file_name_part(att.Name));
                                             }
                                         }
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                         cnt++;
                                     }
 
                                     else if (global_var.emails_format == "Dy_S_F")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        msg.Save(temp + @"HTML_out_ " + cnt + ".html", so);
                                         string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + da + "_" + t.ToString() + "_" + fr + ".pdf", pdfBytes);
-                                        foreach (Attachment att in i.Attachments)
+                                        foreach (Attachment att in msg.Attachments)
                                         {
                                             if (global_var.email_att == "SAVE_ATT_FOLDER")
                                             {
@@ -1320,21 +1320,21 @@ namespace MBOX_Exporter
                                                 File.Delete(temp + file_name_part(att.Name));
                                             }
                                         }
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                         cnt++;
                                     }
 
                                     else if(global_var.emails_format=="Dy_S")
                                     {
-                                        string da = i.Date.ToString("yyyy/MM/dd");
+                                        string da = msg.Date.ToString("yyyy/MM/dd");
                                         da = da.Replace("/", "-").Replace("\\", "-");
                                         Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                        i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                        msg.Save(temp + @"HTML_out_ " + cnt + ".html", so);
                                         string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                         var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                         var pdfBytes = pnp.GeneratePdf(htm);
                                         File.WriteAllBytes(output_path + da + "_" + t.ToString() + "_" + fr + ".pdf", pdfBytes);
-                                        foreach (Attachment att in i.Attachments)
+                                        foreach (Attachment att in msg.Attachments)
                                         {
                                             if (global_var.email_att == "SAVE_ATT_FOLDER")
                                             {
@@ -1347,29 +1347,29 @@ namespace MBOX_Exporter
                                                 File.Delete(temp + file_name_part(att.Name));
                                             }
                                         }
-                                        i = reader.ReadNextMessage();
+                                        msg = reader.ReadNextMessage();
                                         cnt++;
                                     }
                                 }
                                 else if (global_var.email_optn == "NO_OPTION")
                                 {
                                     Aspose.Email.Mail.HtmlSaveOptions so = new Aspose.Email.Mail.HtmlSaveOptions { HtmlFormatOptions = Aspose.Email.Mail.HtmlFormatOptions.WriteHeader | Aspose.Email.Mail.HtmlFormatOptions.WriteCompleteEmailAddress };
-                                    i.Save(temp + @"HTML_out_ " + cnt + ".html", so);
+                                    msg.Save(temp + @"HTML_out_ " + cnt + ".html", so);
                                     string htm = File.ReadAllText(temp + @"HTML_out_ " + cnt + ".html");
                                     var pnp = new NReco.PdfGenerator.HtmlToPdfConverter();
                                     var pdfBytes = pnp.GeneratePdf(htm);
                                     File.WriteAllBytes(output_path + t.ToString() + ".pdf", pdfBytes);
-                                    foreach (Attachment att in i.Attachments)
+                                    foreach (Attachment att in msg.Attachments)
                                     {
                                         att.Save(outputat_path + file_name_part(att.Name));
                                     }
-                                    i = reader.ReadNextMessage();
+                                    msg = reader.ReadNextMessage();
                                 }
                             }
                             catch (Exception ex)
                             {
                                 MessageBox.Show(ex.Message);
-                                i = reader.ReadNextMessage();
+                                msg = reader.ReadNextMessage();
                             }
                             global_var.total_done++;
                             global_var.tot_done++;
@@ -1429,7 +1429,7 @@ namespace MBOX_Exporter
                     License license = new License();
                     license.SetLicense("Aspose.Email.lic");
                     MboxrdStorageReader reader = new MboxrdStorageReader(fileStream, false);
-                    MailMessage i = reader.ReadNextMessage();
+                    MailMessage msg = reader.ReadNextMessage();
                     int cnt_mail = 0;
                     int nsf_num = 0;
                     try
@@ -1518,7 +1518,7 @@ namespace MBOX_Exporter
 
                         if (global_var.stp_all == false)
                         {
-                            while (i != null)
+                            while (msg != null)
                             {
                                 if (global_var.stp_all == false)
                                 {
@@ -1549,9 +1549,9 @@ namespace MBOX_Exporter
                                         }
                                     }
                                     
-                                    i.Save(temporary_images_path + "HTML_out_ " + cnt_mail + ".html", SaveOptions.DefaultHtml);
-                                    string fromu = i.From.ToString();
-                                    string sSubject = i.Subject;
+                                    msg.Save(temporary_images_path + "HTML_out_ " + cnt_mail + ".html", SaveOptions.DefaultHtml);
+                                    string fromu = msg.From.ToString();
+                                    string sSubject = msg.Subject;
                                     NotesStream stream = session.CreateStream();
                                     NotesDocument mail = db.CreateDocument();
                                     mail.ReplaceItemValue("Form", "Message");
@@ -1559,22 +1559,22 @@ namespace MBOX_Exporter
                                     NotesMIMEHeader MIME_Header = MIME_Parent.CreateHeader("Subject");
                                     MIME_Header.SetHeaderVal(sSubject);
                                     MIME_Header = MIME_Parent.CreateHeader("SendTo");
-                                    MIME_Header.SetHeaderVal(i.To.ToString());
+                                    MIME_Header.SetHeaderVal(msg.To.ToString());
                                     MIME_Header = MIME_Parent.CreateHeader("From");
                                     MIME_Header.SetHeaderVal(fromu);
-                                    mail.ReplaceItemValue("PostedDate", i.Date);
+                                    mail.ReplaceItemValue("PostedDate", msg.Date);
                                     stream.Open(temporary_images_path + "HTML_out_ " + cnt_mail + ".html", "");
                                     MIME_Parent.SetContentFromText(stream, "text/HTML;charset=UTF-8", default(MIME_ENCODING));
                                     session.ConvertMime = true;
                                     NotesRichTextItem attachment_item = mail.CreateRichTextItem("Attachment");
-                                    foreach (Attachment att in i.Attachments)
+                                    foreach (Attachment att in msg.Attachments)
                                     {
                                         att.Save(temporary_images_path + file_name_part(att.Name));
                                         attachment_item.EmbedObject(EMBED_TYPE.EMBED_ATTACHMENT, "", temporary_images_path + file_name_part(att.Name), "Attachment");
                                     }
                                     mail.Save(true, true, false);
                                     mail.PutInFolder("Mails", true);
-                                    i = reader.ReadNextMessage();
+                                    msg = reader.ReadNextMessage();
                                     cnt_mail++;
                                     stream.Close();
                                     global_var.total_done++;
